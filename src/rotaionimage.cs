@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Offset grows with time since startup, so the texture scrolls scrollSpeed units per second.
+/// </summary>
+public class rotaionimage : MonoBehaviour
+{
+
+    public Renderer rend1;
+
+    public float scrollSpeed = 1.0F;
+	// Use this for initialization
+	void Start () {
+	
+        rend1 = GetComponent<Renderer>();
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+        float offset = Time.time * scrollSpeed;
+
+        rend1.material.SetTextureOffset("_MainTex", new Vector3(offset, 0.0f));
+
+	
+	}
+}
