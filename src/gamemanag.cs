@@ -25,7 +25,7 @@ public class gamemanag : MonoBehaviour
     public GameObject level1starting, level2starting, level3starting, level4starting, level5starting, level6starting, level7starting, level8starting, level9starting, level10starting;
     public GameObject slide1, slide2, slide3, slide4,slide5;
     /// <summary>
-    /// Set to 1 elsewhere per coin. Update adds one to the score and resets it, so two pickups in
+    /// Set to 1 by hitcheck per coin. Update adds one to the score and resets it, so two pickups in
     /// the same frame count as one.
     /// </summary>
     public static int coinpick = 0;
@@ -257,9 +257,10 @@ public class gamemanag : MonoBehaviour
         admob.Admob.Instance ().removeNativeBanner ("pause");
         admob.Admob.Instance ().removeNativeBanner ("fail");
         admob.Admob.Instance ().removeNativeBanner ("compl");
-        // Static flag read by levlselection after the reload.
+        // Static flag read by levlselection's Start, which shows its loading panel and then loads
+        // "scene 1".
         levlselection.restart = 1;
-        SceneManager.LoadScene("scene 1");
+        SceneManager.LoadScene("levelselection");
         // Runs after LoadScene is requested. The scene switch only takes effect later in the
         // frame.
         levelfailedpanel.SetActive(false);

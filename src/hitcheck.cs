@@ -101,11 +101,12 @@ public class hitcheck : MonoBehaviour {
             }
 
         }
-       // This only plays the particle effect. Coin counting is done through gamemanag.coinpick
-       // elsewhere.
+       // Plays the particle effect and the coin sound, and has gamemanag count the coin.
        if (other.gameObject.tag == "coin")
         {
             partic.SetActive(true);
+            sound.GetComponent<soundmanager> ().OnSoundPlay (2);
+            gamemanag.coinpick = 1;
 
 
         }

@@ -517,13 +517,18 @@ public class levlselection : MonoBehaviour {
 		StartCoroutine(loadingpanelOn());
 	}
 
-	/// <summary>
-	/// Only stores the level number; no scene is loaded here.
-	/// </summary>
 	public void level16()
 	{
+		admob.Admob.Instance ().removeNativeBanner ("levelsel");
+		admob.Admob.Instance ().removeNativeBanner ("lvlselload");
+		if (PlayerPrefs.GetInt ("ADSUNLOCK") != 1 && admob.Admob.Instance().isInterstitialReady()) {
+			admob.Admob.Instance().showInterstitial ();	
+			admob.Admob.Instance().loadInterstitial();
+			
+		}
 		PlayerPrefs.SetInt("level",16);
-		
+		SceneManager.LoadScene("scene 1");
+		StartCoroutine(loadingpanelOn());
 	}
 
 	public void back()
