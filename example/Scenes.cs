@@ -49,8 +49,8 @@ static class Scenes
         var starts = Enumerable.Range(1, 10).Select(n => $"level{n}starting");
         var game = Fill(Obj("gamemanag").AddComponent<gamemanag>(),
             starts.Concat(new[] { "player", "player1", "player2", "life1", "life2", "life3", "Music" }).ToArray());
-        foreach (var (start, n) in starts.Select((s, i) => (s, i + 1)))
-            Host.Named(start).transform.position = new Vector3(0, 0, 100 * n);
+        for (int n = 1; n <= 10; n++)
+            Host.Named($"level{n}starting").transform.position = new Vector3(0, 0, 100 * n);
         Contact(game.player, "Player");
         Contact(game.animationplayer, "Player");
 
