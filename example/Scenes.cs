@@ -46,11 +46,11 @@ static class Scenes
 
     static void Stage()
     {
-        var starts = Enumerable.Range(1, 10).Select(n => $"level{n}starting");
+        var starts = Enumerable.Range(1, 10).Select(n => $"level{n}starting").ToArray();
         var game = Fill(Obj("gamemanag").AddComponent<gamemanag>(),
             starts.Concat(new[] { "player", "player1", "player2", "life1", "life2", "life3", "Music" }).ToArray());
-        for (int n = 1; n <= 10; n++)
-            Host.Named($"level{n}starting").transform.position = new Vector3(0, 0, 100 * n);
+        for (int i = 0; i < starts.Length; i++)
+            Host.Named(starts[i]).transform.position = new Vector3(0, 0, 100 * (i + 1));
         Contact(game.player, "Player");
         Contact(game.animationplayer, "Player");
 
