@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds a renderer and a scroll speed. The offset worked out each frame is never applied.
+/// Offset grows with time, so the texture scrolls scrollSpeed units per second.
 /// </summary>
 public class mover : MonoBehaviour 
 {
@@ -19,6 +19,6 @@ public class mover : MonoBehaviour
 	void Update () 
 	{
 		float offset = Time.time * scrollSpeed;
-				
+		rend1.material.SetTextureOffset("_MainTex", new Vector3(offset, 0.0f));
 	}
 }

@@ -148,7 +148,7 @@ public class StageTests : HostTest
         Run("wait 1");
         Assert.Equal(z + 6, Position("translate").z, 3);
         Assert.Equal(Time.time, Host.Named("water").GetComponent<Renderer>().material.GetTextureOffset("_MainTex").x);
-        Assert.Equal(default, Host.Named("mover").GetComponent<Renderer>().material.GetTextureOffset("_MainTex"));
+        Assert.Equal(Time.time * -0.5f, Host.Named("mover").GetComponent<Renderer>().material.GetTextureOffset("_MainTex").x);
         Run("enter animationplayer planechanger", "enter animationplayer poolon");
         Assert.True(On("planechanger.plane"));
         Assert.False(On("planechanger.plane2"));
