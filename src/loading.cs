@@ -233,16 +233,14 @@ public class loading : MonoBehaviour {
 		Advertisement.Initialize ("<UNITY_ADS_GAME_ID>");
 		Debug.Log (Advertisement.IsReady ("rewardedVideo"));
 		if (Advertisement.IsReady ("rewardedVideo")) {
-			// Coins are paid only through HandleShowResult, and only for a finished Unity Ads
-			// video.
+			// Coins are paid only through HandleShowResult, and only for a finished video.
 			var options = new ShowOptions { resultCallback = HandleShowResult };
 			Advertisement.Show ("rewardedVideo", options);
 		} else {
 			if (admob.Admob.Instance ().isRewardedVideoReady ()) {
-				// These options are never passed to the AdMob call, so an AdMob video does not
-				// reach HandleShowResult and grants no coins here.
+				// The AdMob video reports its result to HandleShowResult too, so it pays the same coins.
 				var options = new ShowOptions { resultCallback = HandleShowResult };
-				admob.Admob.Instance ().showRewardedVideo ();
+				admob.Admob.Instance ().showRewardedVideo (options);
 				admob.Admob.Instance().loadRewardedVideo("<ADMOB_REWARDED_VIDEO_ID>");
 			} else {
 				NetWorkError.SetActive (true);

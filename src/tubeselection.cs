@@ -71,6 +71,8 @@ public class tubeselection : MonoBehaviour
 
             foreach (GameObject t in cars)
                 t.SetActive(false);
+            foreach (GameObject t in specs)
+                t.SetActive(false);
 
             cars[carselect].SetActive(true);
             Next = false;

@@ -27,7 +27,12 @@ namespace admob
 
         public void loadRewardedVideo(string id) => Engine.Ready.Add(RewardedVideo);
         public bool isRewardedVideoReady() => Ads.IsReady(RewardedVideo);
-        public void showRewardedVideo() => Ads.Show(RewardedVideo);
+        /// <summary>Plays the video through and reports it finished, as Unity Ads' Show does.</summary>
+        public void showRewardedVideo(UnityEngine.Advertisements.ShowOptions options = null)
+        {
+            Ads.Show(RewardedVideo);
+            options?.resultCallback?.Invoke(UnityEngine.Advertisements.ShowResult.Finished);
+        }
 
         public void showNativeBannerRelative(AdSize size, AdPosition position, int marginY, string id, string name)
         {
